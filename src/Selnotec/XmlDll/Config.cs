@@ -1,0 +1,9 @@
+namespace Selnotec.XmlDll
+{
+    public class Config
+    {
+        public Config()
+        {
+        }
+    }
+}
