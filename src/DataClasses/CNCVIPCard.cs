@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Selnotec.DBAccess.SqlServer;
 
 namespace Selnotec.XmlDll.DatasInfo.DataLayer.DataClasses
 {

@@ -2,10 +2,8 @@ using System;
 using System.Data;
 using Selnotec.XmlDll.DatasInfo.DataLayer.DataMap;
 using Selnotec.XmlDll.DatasInfo.DataLayer.DBOper;
-using Selnotec.DBAccess.SqlServer;
 using Selnotec.PMethod;
 using System.Web;
-using System.Web.SessionState;
 using System.Data.SqlClient;
 
 namespace Selnotec.XmlDll.DatasInfo.DataLayer.DataClasses
