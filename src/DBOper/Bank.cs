@@ -79,7 +79,7 @@ namespace Selnotec.XmlDll.DatasInfo.DataLayer.DBOper
         /// <returns>存储过程</returns>
         public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("UserID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
         /// <summary>
         /// 根据条件分页
@@ -90,7 +90,7 @@ namespace Selnotec.XmlDll.DatasInfo.DataLayer.DBOper
         /// <returns>存储过程</returns>
         public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Select_("UserID", "*", "", "", IndexPage, PageSize, ref RecordCount);
         }
         /// <summary>
         /// 根据条件和排序查询

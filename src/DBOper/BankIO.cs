@@ -70,7 +70,7 @@ using Selnotec.SqlProc.Parameter;
 			/// </summary>
 			public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
 			{//begin51
-				return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+				return Select_("AutoID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
 			}//end51
 		
 			/// <summary>
@@ -81,7 +81,7 @@ using Selnotec.SqlProc.Parameter;
 			/// </summary>
 			public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
 			{//begin51
-				return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+				return Select_("AutoID", "*", "", "", IndexPage, PageSize, ref RecordCount);
 			}//end51
 		#endregion
 

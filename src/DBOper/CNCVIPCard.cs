@@ -73,7 +73,7 @@ namespace Selnotec.XmlDll.DatasInfo.DataLayer.DBOper
         ///<param name="RecordCount">总记录数</param>
         public static DataTable Select_(string sqlWhere,string sqlSort,int IndexPage,int PageSize,ref int RecordCount)
         {
-            return Select_("ID","*",sqlWhere,sqlSort,IndexPage,PageSize,ref RecordCount);
+            return Select_("CardID","*",sqlWhere,sqlSort,IndexPage,PageSize,ref RecordCount);
         }
 		///<summary>
         ///返回数据表
@@ -84,7 +84,7 @@ namespace Selnotec.XmlDll.DatasInfo.DataLayer.DBOper
         ///<param name="RecordCount">总记录数</param>
         public static DataTable Select_(int IndexPage,int PageSize,ref int RecordCount)
         {
-            return Select_("ID","*","","",IndexPage,PageSize,ref RecordCount);
+            return Select_("CardID","*","","",IndexPage,PageSize,ref RecordCount);
         }
         
 		///<summary>
@@ -383,7 +383,7 @@ namespace Selnotec.XmlDll.DatasInfo.DataLayer.DBOper
 			}
 			
 			
-			if(cncvipcard_obj.CreateTime != null)
+			if(cncvipcard_obj.CreateTime > new DateTime(1753,1,2))
 			{
 				myCommand.Parameters.Add(new SqlParameter("@CreateTime",cncvipcard_obj.CreateTime)).SqlDbType = SqlDbType.DateTime;
 				if(sqlSet != "")
@@ -406,7 +406,7 @@ namespace Selnotec.XmlDll.DatasInfo.DataLayer.DBOper
 			}
 			
 			
-			if(cncvipcard_obj.ActiveTime != null)
+			if(cncvipcard_obj.ActiveTime > new DateTime(1753,1,2))
 			{
 				myCommand.Parameters.Add(new SqlParameter("@ActiveTime",cncvipcard_obj.ActiveTime)).SqlDbType = SqlDbType.DateTime;
 				if(sqlSet != "")
@@ -478,7 +478,7 @@ namespace Selnotec.XmlDll.DatasInfo.DataLayer.DBOper
 			}
 			
 			
-			if(cncvipcard_obj.CreateTime != null)
+			if(cncvipcard_obj.CreateTime > new DateTime(1753,1,2))
 			{
 				myCommand.Parameters.Add(new SqlParameter("@CreateTime",cncvipcard_obj.CreateTime)).SqlDbType = SqlDbType.DateTime;
 				if(sqlSet != "")
@@ -501,7 +501,7 @@ namespace Selnotec.XmlDll.DatasInfo.DataLayer.DBOper
 			}
 			
 			
-			if(cncvipcard_obj.ActiveTime != null)
+			if(cncvipcard_obj.ActiveTime > new DateTime(1753,1,2))
 			{
 				myCommand.Parameters.Add(new SqlParameter("@ActiveTime",cncvipcard_obj.ActiveTime)).SqlDbType = SqlDbType.DateTime;
 				if(sqlSet != "")

@@ -64,12 +64,12 @@ namespace Selnotec.XmlDll.DatasInfo.DataLayer.DBOper
         /// <returns></returns>
         public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("CardID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
 
         public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Select_("CardID", "*", "", "", IndexPage, PageSize, ref RecordCount);
         }
         #endregion
 

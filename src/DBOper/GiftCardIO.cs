@@ -42,14 +42,14 @@ namespace Selnotec.XmlDll.DatasInfo.DataLayer.DBOper {
 		/// </summary>
 		public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
 		{
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("AutoID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
 		}
 		/// <summary>
 		///按照条件查询
 		/// </summary>
 		public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
 		{
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Select_("AutoID", "*", "", "", IndexPage, PageSize, ref RecordCount);
 		}
 		
 		

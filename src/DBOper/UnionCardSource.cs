@@ -80,7 +80,7 @@ namespace Selnotec.XmlDll.DatasInfo.DataLayer.DBOper
         /// <returns>DataTable</returns>    
         public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Selnotec.XmlDll.DatasInfo.DataLayer.DBOper.UnionCardSource.Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Selnotec.XmlDll.DatasInfo.DataLayer.DBOper.UnionCardSource.Select_("CardID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
         /// <summary>
         /// 说明:UnionCardSource Select_取得一分页的数据
@@ -91,7 +91,7 @@ namespace Selnotec.XmlDll.DatasInfo.DataLayer.DBOper
         /// <returns>DataTable</returns>    
         public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Selnotec.XmlDll.DatasInfo.DataLayer.DBOper.UnionCardSource.Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Selnotec.XmlDll.DatasInfo.DataLayer.DBOper.UnionCardSource.Select_("CardID", "*", "", "", IndexPage, PageSize, ref RecordCount);
         }
 
         /// <summary>
@@ -273,13 +273,13 @@ namespace Selnotec.XmlDll.DatasInfo.DataLayer.DBOper
             {
                 cmd.Parameters.AddWithValue("@Source", unioncardsource_obj.Source);
                 cmd.Parameters["@Source"].SqlDbType = System.Data.SqlDbType.NVarChar;
-                if (sqlWhere != "")
+                if (sqlSet != "")
                 {
-                    sqlWhere += " and Source=@Source";
+                    sqlSet += ",Source=@Source";
                 }
                 else
                 {
-                    sqlWhere += "Source=@Source";
+                    sqlSet += "Source=@Source";
                 }
             }
             cmd.CommandText = "Update UnionCardSource Set " + sqlSet + " Where " + sqlWhere;
@@ -314,13 +314,13 @@ namespace Selnotec.XmlDll.DatasInfo.DataLayer.DBOper
             {
                 cmd.Parameters.AddWithValue("@Source", unioncardsource_obj.Source);
                 cmd.Parameters["@Source"].SqlDbType = System.Data.SqlDbType.NVarChar;
-                if (sqlWhere != "")
+                if (sqlSet != "")
                 {
-                    sqlWhere += " and Source=@Source";
+                    sqlSet += ",Source=@Source";
                 }
                 else
                 {
-                    sqlWhere += "Source=@Source";
+                    sqlSet += "Source=@Source";
                 }
             }
             if (isRowlock)

@@ -82,7 +82,7 @@ namespace Selnotec.XmlDll.DatasInfo.DataLayer.DBOper
         /// <returns>存储过程</returns>
         public static DataTable Select_(string sqlWhere, string sqlSort, int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
+            return Select_("LevelID", "*", sqlWhere, sqlSort, IndexPage, PageSize, ref RecordCount);
         }
         /// <summary>
         /// 根据条件分页
@@ -93,7 +93,7 @@ namespace Selnotec.XmlDll.DatasInfo.DataLayer.DBOper
         /// <returns>存储过程</returns>
         public static DataTable Select_(int IndexPage, int PageSize, ref int RecordCount)
         {
-            return Select_("ID", "*", "", "", IndexPage, PageSize, ref RecordCount);
+            return Select_("LevelID", "*", "", "", IndexPage, PageSize, ref RecordCount);
         }
         /// <summary>
         /// 根据条件和排序查询

@@ -53,14 +53,14 @@ public class Users{
 	/// </summary>
 	/// <returns>DataTable</returns>
 	public static DataTable Select_(string sqlWhere,string sqlSort,int IndexPage,int PageSize,ref int RecordCount){
-		return Select_("ID","*",sqlWhere,sqlSort,IndexPage,PageSize,ref RecordCount);
+		return Select_("UserID","*",sqlWhere,sqlSort,IndexPage,PageSize,ref RecordCount);
 	}
 	/// <summary>
 	/// 查询Users表
 	/// </summary>
 	/// <returns>DataTable</returns>
 	public static DataTable Select_(int IndexPage,int PageSize,ref int RecordCount){
-		return Select_("ID","*","","",IndexPage,PageSize,ref RecordCount);
+		return Select_("UserID","*","","",IndexPage,PageSize,ref RecordCount);
 	}
 	/// <summary>
 	/// 查询Users表
