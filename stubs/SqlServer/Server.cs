@@ -37,6 +37,13 @@ namespace SqlServerStandIn
             var columns = Query("SELECT m.name || '.' || p.name, p.type FROM sqlite_master m JOIN pragma_table_info(m.name) p WHERE m.type = 'table'", null);
             foreach (object[] row in columns.Tables[0].Rows)
                 declared[(string)row[0]] = (string)row[1];
+            // a DECIMAL keeps only its scale's digits, as SQL Server stores it, so a value read back equals the stored one
+            foreach (var table in declared.Where(c => c.Value.ToUpperInvariant().Contains("DECIMAL")).GroupBy(c => c.Key.Split('.')[0]))
+            {
+                string set = string.Join(",", table.Select(c => c.Key.Split('.')[1] + "=round(" + c.Key.Split('.')[1] + "," + TypeOf(c.Value).Item3 + ")"));
+                foreach (string when in new[] { "INSERT", "UPDATE" })
+                    Query("CREATE TRIGGER " + table.Key + "_" + when + " AFTER " + when + " ON " + table.Key + " BEGIN UPDATE " + table.Key + " SET " + set + " WHERE rowid = NEW.rowid; END", null);
+            }
 
             var listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
@@ -296,8 +303,8 @@ namespace SqlServerStandIn
             sql = Regex.Replace(sql, @"^\s*DELETE\s+(?!FROM\b)", "DELETE FROM ", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"\bINT\s+IDENTITY\s*\(\s*1\s*,\s*1\s*\)", "INTEGER", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"\bGETDATE\(\)", "(strftime('%Y-%m-%d %H:%M:%f', 'now', 'localtime'))", RegexOptions.IgnoreCase);
-            // a date literal as DateTime.ToString() writes it, in the one sortable form that dates are stored in
-            return Regex.Replace(sql, @"'(\d{1,4}[-/.]\d{1,2}[-/.]\d{1,4}\s[^']*\d:\d\d[^']*)'", m =>
+            // a date literal (as DateTime.ToString() or ISO 8601 writes it), in the one sortable form that dates are stored in
+            return Regex.Replace(sql, @"'(\d{1,4}[-/.]\d{1,2}[-/.]\d{1,4}[\sT][^']*\d:\d\d[^']*)'", m =>
                 DateTime.TryParse(m.Groups[1].Value, CultureInfo.CurrentCulture, DateTimeStyles.None, out DateTime d)
                 || DateTime.TryParse(m.Groups[1].Value, CultureInfo.InvariantCulture, DateTimeStyles.None, out d)
                     ? "'" + d.ToString(DateFormat, CultureInfo.InvariantCulture) + "'" : m.Value);

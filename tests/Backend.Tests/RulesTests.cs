@@ -132,6 +132,22 @@ namespace Backend.Tests
             Assert.Equal(40, card.UsedSum);
             Assert.Equal(0, card.Status);
             Assert.True(card.UsedTime >= before);
+
+            // payments at the same time never take more than the card holds, and each one taken is written
+            string shared = NewCard('2', 100);
+            double[] paid = new double[8];
+            var start = new System.Threading.Barrier(paid.Length);
+            var payers = new System.Threading.Thread[paid.Length];
+            for (int i = 0; i < paid.Length; i++)
+            {
+                int n = i;
+                payers[n] = new System.Threading.Thread(() => { start.SignalAndWait(); paid[n] = Rules.Pay_Card(shared, "pass", 30); });
+                payers[n].Start();
+            }
+            foreach (var payer in payers)
+                payer.Join();
+            Assert.True(Card(shared).UsedSum <= 100);
+            Assert.Equal(Card(shared).UsedSum, System.Linq.Enumerable.Sum(paid));
         }
 
         [Fact]
@@ -176,6 +192,7 @@ namespace Backend.Tests
             Assert.True(Rules.Insert_CardIO(id, 7, 9001, 12.5, 1, t1));
             Assert.True(Rules.Insert_CardIO(id, 7, 9002, 30, 0, t2));
             Assert.Equal(t1 + ",True,12.50,9001$" + t2 + ",False,30.00,9002", Rules.Select_CardIO(id, "pass"));
+            Assert.Equal("", Rules.Select_CardIO(id, "wrong"));
         }
 
         [Fact]

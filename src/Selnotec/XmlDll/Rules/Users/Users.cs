@@ -51,7 +51,7 @@ namespace Selnotec.XmlDll.Rules.Users
             bool ReBool = false;
             string Where = "CardID='" + Selnotec.PMethod.StringOper.SqlSafeString(CardID, true) + "'"
                 + " and CardPass='" + Selnotec.PMethod.StringOper.SqlSafeString(CardPass, true) + "'"
-                + " and CardSum>0 and UsedSum<CardSum and EndTime>'" + System.DateTime.Now + "'";
+                + " and CardSum>0 and UsedSum<CardSum and EndTime>'" + System.DateTime.Now.ToString("s") + "'";
             System.Data.DataTable dt = Selnotec.XmlDll.DatasInfo.DataLayer.DBOper.GiftCard.Select(Where);
             if (dt!=null && dt.Rows.Count > 0)
             {
@@ -80,7 +80,7 @@ namespace Selnotec.XmlDll.Rules.Users
             Check_Card_Info model = new Check_Card_Info();
             string Where = "CardID='" + Selnotec.PMethod.StringOper.SqlSafeString(CardID, true) + "'"
                 + " and CardPass='" + Selnotec.PMethod.StringOper.SqlSafeString(CardPass, true) + "'"
-                + " and CardSum>0 and UsedSum<CardSum and EndTime>'" + System.DateTime.Now + "'";
+                + " and CardSum>0 and UsedSum<CardSum and EndTime>'" + System.DateTime.Now.ToString("s") + "'";
             System.Data.DataTable dt = Selnotec.XmlDll.DatasInfo.DataLayer.DBOper.GiftCard.Select(Where);
             if (dt != null && dt.Rows.Count > 0)
             {
@@ -128,7 +128,7 @@ namespace Selnotec.XmlDll.Rules.Users
             bool ReBool = false;
             string Where = "CardID='" + Selnotec.PMethod.StringOper.SqlSafeString(CardID, true) + "'"
                 + " and CardPass='" + Selnotec.PMethod.StringOper.SqlSafeString(CardPass, true) + "'"
-                + " and CardSum>0 and Status<3 and EndTime>'" + System.DateTime.Now + "'";
+                + " and CardSum>0 and Status<3 and EndTime>'" + System.DateTime.Now.ToString("s") + "'";
             System.Data.DataTable dt = Selnotec.XmlDll.DatasInfo.DataLayer.DBOper.GiftCard.Select(Where);
             if (dt != null && dt.Rows.Count > 0)
             {
@@ -149,7 +149,7 @@ namespace Selnotec.XmlDll.Rules.Users
             double Nab = 0;
             string Where = "CardID='" + Selnotec.PMethod.StringOper.SqlSafeString(CardID, true) + "'"
                 + " and CardPass='" + Selnotec.PMethod.StringOper.SqlSafeString(CardPass, true) + "'"
-                + " and CardSum>0 and UsedSum<CardSum and EndTime>'" + System.DateTime.Now + "'";
+                + " and CardSum>0 and UsedSum<CardSum and EndTime>'" + System.DateTime.Now.ToString("s") + "'";
             System.Data.DataTable dt = Selnotec.XmlDll.DatasInfo.DataLayer.DBOper.GiftCard.Select(Where);
             if (dt != null && dt.Rows.Count > 0)
             {
@@ -165,11 +165,11 @@ namespace Selnotec.XmlDll.Rules.Users
                 string usedsum = "";
                 if (CardID.Substring(0, 1) == "2")
                 {
-                    usedsum = "UsedSum=UsedSum+" + Nab + ",UsedTime='" + System.DateTime.Now + "'";
+                    usedsum = "UsedSum=UsedSum+" + Nab.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",UsedTime='" + System.DateTime.Now.ToString("s") + "'";
                 }
                 if (CardID.Substring(0, 1) == "1")
                 {
-                    usedsum = "UsedSum=UsedSum+" + Nab + ",Status=3,UsedTime='" + System.DateTime.Now + "'";
+                    usedsum = "UsedSum=UsedSum+" + Nab.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",Status=3,UsedTime='" + System.DateTime.Now.ToString("s") + "'";
                 }
                 if (CardID.Substring(0, 1) == "3")
                 {
@@ -177,8 +177,12 @@ namespace Selnotec.XmlDll.Rules.Users
                 }
                 if (CardID.Substring(0, 1) != "3")
                 {
-                    string SetWhere = "CardID='" + Selnotec.PMethod.StringOper.SqlSafeString(CardID, true) + "'";
-                    Selnotec.XmlDll.DatasInfo.DataLayer.DBOper.GiftCard.Update(usedsum, SetWhere);
+                    string SetWhere = "CardID='" + Selnotec.PMethod.StringOper.SqlSafeString(CardID, true) + "'"
+                        + " and UsedSum=" + Convert.ToString(dt.Rows[0]["UsedSum"], System.Globalization.CultureInfo.InvariantCulture);
+                    if (Selnotec.XmlDll.DatasInfo.DataLayer.DBOper.GiftCard.Update(usedsum, SetWhere) == 0)
+                    {
+                        Nab = 0;
+                    }
                 }
             }
             return Nab;
@@ -196,7 +200,7 @@ namespace Selnotec.XmlDll.Rules.Users
             double Nab = 0;
             string Where = "CardID='" + Selnotec.PMethod.StringOper.SqlSafeString(CardID, true) + "'"
                 + " and CardPass='" + Selnotec.PMethod.StringOper.SqlSafeString(CardPass, true) + "'"
-                + " and CardSum>0 and UsedSum<CardSum and EndTime>'" + System.DateTime.Now + "'";
+                + " and CardSum>0 and UsedSum<CardSum and EndTime>'" + System.DateTime.Now.ToString("s") + "'";
             System.Data.DataTable dt = Selnotec.XmlDll.DatasInfo.DataLayer.DBOper.GiftCard.Select(Where);
             if (dt != null && dt.Rows.Count > 0)
             {
@@ -222,7 +226,7 @@ namespace Selnotec.XmlDll.Rules.Users
             double KaMoneys = 0;
             string Where = "CardID='" + Selnotec.PMethod.StringOper.SqlSafeString(CardID, true) + "'"
                 + " and CardPass='" + Selnotec.PMethod.StringOper.SqlSafeString(CardPass, true) + "'"
-                + " and CardSum>0 and UsedSum<CardSum and EndTime>'" + System.DateTime.Now + "'";
+                + " and CardSum>0 and UsedSum<CardSum and EndTime>'" + System.DateTime.Now.ToString("s") + "'";
             System.Data.DataTable dt = Selnotec.XmlDll.DatasInfo.DataLayer.DBOper.GiftCard.Select(Where);
             if (dt != null && dt.Rows.Count > 0)
             {
@@ -246,7 +250,8 @@ namespace Selnotec.XmlDll.Rules.Users
         public static string Select_CardIO(string CardID, string CardPass)
         {
             string CardIO = "";
-            string Where = "CardID='" + Selnotec.PMethod.StringOper.SqlSafeString(CardID, true) + "'";
+            string Where = "CardID='" + Selnotec.PMethod.StringOper.SqlSafeString(CardID, true) + "'"
+                + " and CardID in (select CardID from GiftCard where CardPass='" + Selnotec.PMethod.StringOper.SqlSafeString(CardPass, true) + "')";
             System.Data.DataTable dt = Selnotec.XmlDll.DatasInfo.DataLayer.DBOper.GiftCardIO.Select(Where);
             if (dt != null && dt.Rows.Count > 0)
             {
@@ -376,7 +381,7 @@ namespace Selnotec.XmlDll.Rules.Users
         public static bool Update_CNCVIPCard(string CardID, int UserID)
         {
             bool reBool = false;
-            string Values = "ActiveTime='" + System.DateTime.Now + "',UserID=" + UserID + "";
+            string Values = "ActiveTime='" + System.DateTime.Now.ToString("s") + "',UserID=" + UserID + "";
             string Where = "CardID='" + Selnotec.PMethod.StringOper.SqlSafeString(CardID, true) + "'";
             int i = Selnotec.XmlDll.DatasInfo.DataLayer.DBOper.CNCVIPCard.Update(Values, Where);
             if (i == 1)
