@@ -146,8 +146,9 @@ namespace Backend.Tests
             }
             foreach (var payer in payers)
                 payer.Join();
-            Assert.True(Card(shared).UsedSum <= 100);
-            Assert.Equal(Card(shared).UsedSum, System.Linq.Enumerable.Sum(paid));
+            double used = Card(shared).UsedSum;
+            Assert.True(used <= 100);
+            Assert.Equal(used, System.Linq.Enumerable.Sum(paid));
         }
 
         [Fact]
