@@ -22,5 +22,5 @@ namespace Selnotec.XmlDll.DatasInfo.DataLayer.DataClasses
 		public double ConsumeSum;
 		public int ConsumeTimes;
 		public int GiftPoints;
-	}//end2
+	}
 }
