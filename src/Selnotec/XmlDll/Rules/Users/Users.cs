@@ -28,15 +28,15 @@ namespace Selnotec.XmlDll.Rules.Users
         /// <returns></returns>
         public static string Select_User_Mobile(int UserID)
         {
-            string Reuts = "";
+            string Mobile = "";
             string Where = "UserID=" + UserID + "";
             System.Data.DataTable dt = Selnotec.XmlDll.DatasInfo.DataLayer.DBOper.Users.Select(Where);
             if (dt != null && dt.Rows.Count > 0)
             {
                 if (!(dt.Rows[0]["Mobile"] is DBNull))
-                    Reuts = dt.Rows[0]["Mobile"].ToString();
+                    Mobile = dt.Rows[0]["Mobile"].ToString();
             }
-            return Reuts;
+            return Mobile;
         }
 
         #region 卡销售 接口
@@ -107,14 +107,14 @@ namespace Selnotec.XmlDll.Rules.Users
         /// <returns></returns>
         public static string Select_Card_WebSource(string CardID)
         {
-            string resources = "";
+            string Source = "";
             string Where = "CardID='" + Selnotec.PMethod.StringOper.SqlSafeString(CardID, true) + "'";
             System.Data.DataTable dt = Selnotec.XmlDll.DatasInfo.DataLayer.DBOper.UnionCardSource.Select(Where);
             if (dt != null && dt.Rows.Count > 0)
             {
-                resources = dt.Rows[0]["Source"].ToString();
+                Source = dt.Rows[0]["Source"].ToString();
             }
-            return resources;
+            return Source;
         }
 
         /// <summary>
@@ -361,15 +361,15 @@ namespace Selnotec.XmlDll.Rules.Users
         /// <returns></returns>
         public static int Check_CNCVIPCard(string CardID)
         {
-            int ii = -1;
+            int IsUsed = -1;
             string Where = "CardID='" + Selnotec.PMethod.StringOper.SqlSafeString(CardID, true) + "'";
             System.Data.DataTable dt = Selnotec.XmlDll.DatasInfo.DataLayer.DBOper.CNCVIPCard.Select(Where);
             if (dt != null && dt.Rows.Count > 0)
             {
                 Selnotec.XmlDll.DatasInfo.DataLayer.DataClasses.CNCVIPCard model = new Selnotec.XmlDll.DatasInfo.DataLayer.DataClasses.CNCVIPCard(dt.Rows[0]);
-                ii = model.IsUsed;
+                IsUsed = model.IsUsed;
             }
-            return ii;
+            return IsUsed;
         }
 
         /// <summary>
