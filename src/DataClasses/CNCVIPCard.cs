@@ -19,7 +19,7 @@ namespace Selnotec.XmlDll.DatasInfo.DataLayer.DataClasses
         {
         }
         /// <summary>
-        /// 参数为DaraRow类型的构造函数
+        /// 参数为DataRow类型的构造函数
         /// </summary>
         /// <param name="dr">DataRow对象</param>
         public CNCVIPCard(DataRow dr)
